@@ -1,0 +1,46 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+
+namespace Entidades
+{
+		public class VTA_CDP_EnvioCorreosPendientes
+		{
+            [StringLength(20)]
+            public string dpr_codigo_registro { get; set; }
+
+            [StringLength(50)]
+            public string cpf_num_promo_napse { get; set; }
+            [StringLength(40)]
+            public string dpr_laboratorio { get; set; }
+
+            [StringLength(500)]
+            public string dpr_nombre_deuda { get; set; }
+            public DateTime? pro_fecha_inicio { get; set; }
+            public DateTime? pro_fecha_fin { get; set; }
+            public DateTime? pro_fecha_carga_incio { get; set; }
+            public DateTime? pro_fecha_carga_fin { get; set; }
+
+            [Key]
+            [StringLength(2)]
+            public string pro_cobro_parcial { get; set; }
+
+            [StringLength(15)]
+            public string dpr_id_proveedor { get; set; }
+
+            [StringLength(10)]
+            public string dpr_clase { get; set; }
+
+            [StringLength(70)]
+            public string nombre_razon { get; set; }
+            public decimal? dpr_total_deuda { get; set; }
+            public decimal? dpr_saldo { get; set; }
+
+            [StringLength(1)]
+            public string cpf_enviar { get; set; }
+            [StringLength(25)]
+            public string cpf_estado { get; set; }
+
+            [StringLength(50)]
+            public string cpf_sistema { get; set; }
+    }
+}

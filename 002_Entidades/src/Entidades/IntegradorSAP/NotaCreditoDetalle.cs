@@ -1,0 +1,6 @@
+namespace Entidades.IntegradorSAP
+{
+    public class NotaCreditoDetalle
+    {
+    }
+}

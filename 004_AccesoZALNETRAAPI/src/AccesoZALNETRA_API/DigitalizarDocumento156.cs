@@ -1,0 +1,150 @@
+using Entidades.Digitalizar;
+using iTextSharp.text;
+using iTextSharp.text.pdf;
+using Newtonsoft.Json;
+using RestSharp;
+using RestSharp.Deserializers;
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+
+namespace AccesoZALNETRA_API
+{
+    /// <summary>
+    /// Clase para guardar registros en la TABLA 156
+    /// </summary>
+    public class DigitalizarDocumento
+    {
+        /// <summary>
+        /// Método para enviar el documento a almacenar en el ixnoVia DMS 156
+        /// </summary>
+        public Mensaje DigitalizarDocuento156(D_156 doc)
+        {
+            int tabla = 156;
+            JsonDeserializer deserial = new JsonDeserializer();
+            API api = new API();
+            api.urlOAuth = ConfigurationManager.AppSettings["urlOAuth"];
+            api.urlBase = ConfigurationManager.AppSettings["urlBase"];
+            api.client_id = ConfigurationManager.AppSettings["client_id"];
+            api.client_secret = ConfigurationManager.AppSettings["client_secret"];
+            Mensaje mensaje = api.ObtenerToken();
+
+            if (mensaje.status_code != 200)
+                return mensaje;
+            else
+            {
+                //Obtiene la estructura del documento
+                RestClient restClient = new RestClient(api.urlBase + "/api/Documento/" + tabla);
+                RestRequest requestInfo;
+                IRestResponse responseInfo;
+                requestInfo = new RestRequest("", Method.GET);
+                requestInfo.AddParameter("Authorization", string.Format("Bearer " + api.token.access_token), ParameterType.HttpHeader);
+                requestInfo.RequestFormat = DataFormat.Json;
+                requestInfo.Timeout = 1200000;
+                responseInfo = restClient.Execute(requestInfo);
+
+                //Obtiene las descripciones de las propiedades
+                D_156 informacion_certificado = deserial.Deserialize<D_156>(responseInfo);
+
+                //Se asignan los datos del nuevo documento a registrar
+                D_156 documento_registrar = deserial.Deserialize<D_156>(responseInfo);
+                documento_registrar.devolverPropietario = doc.devolverPropietario;
+                documento_registrar.propietario.ciPasRuc = doc.propietario.ciPasRuc;
+                documento_registrar.ipRegistra = doc.ipRegistra;
+                documento_registrar.usuarioRegistra = doc.usuarioRegistra;
+                documento_registrar.propietario.tipoPropietario = doc.propietario.tipoPropietario;
+                documento_registrar.imagenes = doc.imagenes;
+                documento_registrar.centroCosto = doc.centroCosto;
+                if (documento_registrar.propiedades.Count == 0)
+                {
+                    throw new Exception("Error en digitalización, no existen las propiedades para el Ingreso de Deudas, plantilla 156.");
+                }
+                //Se realiza el recorrido para asignar los valores digitalizados
+                foreach (Propiedades _p in doc.propiedades)
+                {
+                    documento_registrar.propiedades.Find(x => x.prd_nombre.ToUpper().Contains(_p.prd_nombre)).datos = _p.datos;
+                }
+                //Se realiza el registro del documento
+                RestClient restClient2 = new RestClient(api.urlBase + "/api/Documento/" + tabla);
+                RestRequest requestSave = new RestRequest("", Method.POST);
+                requestSave.RequestFormat = DataFormat.Json;
+                string postData = JsonConvert.SerializeObject(documento_registrar);
+                requestSave.AddParameter("Authorization", string.Format("Bearer " + api.token.access_token), ParameterType.HttpHeader);
+                requestSave.AddParameter("text/json", postData, ParameterType.RequestBody);
+                IRestResponse responseSave = restClient2.Execute(requestSave);
+                mensaje = deserial.Deserialize<Mensaje>(responseSave); 
+                return mensaje;
+            }
+        }
+        /// <summary>
+        /// Obtiene el documento de la plantilla 156 por el código documental
+        /// </summary>
+        public D_156 getDocumento156(string codigo_documental)
+        {
+            JsonDeserializer deserial = new JsonDeserializer();
+
+            //Obtiene la estructura del documento
+            API api = new API();
+            api.urlOAuth = ConfigurationManager.AppSettings["urlOAuth"];
+            api.urlBase = ConfigurationManager.AppSettings["urlBase"];
+            api.client_id = ConfigurationManager.AppSettings["client_id"];
+            api.client_secret = ConfigurationManager.AppSettings["client_secret"];
+            Mensaje mensaje_token = api.ObtenerToken();
+            if (mensaje_token.status_code != 200)
+            {
+                throw new Exception("Error al obtener Token. " + mensaje_token.mensaje);
+            }
+            else
+            {
+                //Obtiene la estructura del documento
+                RestClient restClient = new RestClient(api.urlBase + "/api/Consultacodigodocumental/" + codigo_documental);
+                RestRequest requestInfo;
+                IRestResponse responseInfo;
+                requestInfo = new RestRequest("", Method.GET);
+                requestInfo.AddParameter("Authorization", string.Format("Bearer " + api.token.access_token), ParameterType.HttpHeader);
+                requestInfo.RequestFormat = DataFormat.Json;
+                responseInfo = restClient.Execute(requestInfo);
+
+                //Obtiene las descripciones de las propiedades
+                D_156 informacion_certificado = deserial.Deserialize<D_156>(responseInfo);
+                return informacion_certificado;
+            }
+        }
+
+
+        public byte[] getImagenes(List<Imagen> imagenes)
+        {
+            byte[] documento=null;
+            try
+            {
+                Document doc = new Document(PageSize.A4, 0, 0, 0, 0);
+                using (MemoryStream ms = new MemoryStream())
+                {
+                    PdfWriter writer = PdfWriter.GetInstance(doc, ms);
+                    doc.Open();
+                    foreach(Imagen imagen in imagenes)
+                    {
+                        if(imagen.tipo.ToUpper().Equals("JPG"))
+                        {
+                            byte[] imageBytes = Convert.FromBase64String(imagen.base64);
+                            Image png = Image.GetInstance(imageBytes);
+                            png.ScaleToFit(iTextSharp.text.PageSize.A4);
+                            doc.NewPage();
+                            doc.Add(png);
+                        }
+                    }
+                    doc.Close();
+                    documento = ms.ToArray();
+                    ms.Close();
+                }
+            }
+            catch (Exception ex)
+            {
+                string m = ex.Message;
+                return documento;
+            }
+            return documento;
+        }
+    }
+}

@@ -1,0 +1,155 @@
+using Entidades.Digitalizar;
+using iTextSharp.text;
+using iTextSharp.text.pdf;
+using Newtonsoft.Json;
+using RestSharp;
+using RestSharp.Deserializers;
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+
+namespace AccesoZALNETRA_API
+{
+    /// <summary>
+    /// Clase para guardar registros en la TABLA 67
+    /// </summary>
+    public class DigitalizarDocumento67
+    {
+        /// <summary>
+        /// Método para enviar el documento a almacenar en el ixnoVia DMS 67
+        /// </summary>
+        public Mensaje DigitalizarDocumento_67(D_67 doc)
+        {
+            int tabla = 67;
+            JsonDeserializer deserial = new JsonDeserializer();
+            API api = new API();
+            api.urlOAuth = ConfigurationManager.AppSettings["urlOAuth"];
+            api.urlBase = ConfigurationManager.AppSettings["urlBase"];
+            api.client_id = ConfigurationManager.AppSettings["client_id"];
+            api.client_secret = ConfigurationManager.AppSettings["client_secret"];
+            Mensaje mensaje = api.ObtenerToken();
+
+            if (mensaje.status_code != 200)
+                return mensaje;
+            else
+            {
+                //Obtiene la estructura del documento
+                RestClient restClient = new RestClient(ConfigurationManager.AppSettings["urlBase"] + "/api/Documento/" + tabla);
+                RestRequest requestInfo;
+                IRestResponse responseInfo;
+                requestInfo = new RestRequest("", Method.GET);
+                requestInfo.AddParameter("Authorization", string.Format("Bearer " + api.token.access_token), ParameterType.HttpHeader);
+                requestInfo.RequestFormat = DataFormat.Json;
+                responseInfo = restClient.Execute(requestInfo);
+
+                //Obtiene las descripciones de las propiedades
+                D_67 informacion_certificado = deserial.Deserialize<D_67>(responseInfo);
+
+                //Se asignan los datos del nuevo documento a registrar
+                D_67 documento_registrar = deserial.Deserialize<D_67>(responseInfo);
+                documento_registrar.devolverPropietario = doc.devolverPropietario;
+                documento_registrar.propietario.ciPasRuc = doc.propietario.ciPasRuc;
+                documento_registrar.ipRegistra = doc.ipRegistra;
+                documento_registrar.usuarioRegistra = doc.usuarioRegistra;
+                documento_registrar.propietario.tipoPropietario = doc.propietario.tipoPropietario;
+                documento_registrar.imagenes = doc.imagenes;
+                documento_registrar.centroCosto = doc.centroCosto;
+                if (documento_registrar.propiedades.Count == 0)
+                {
+                    throw new Exception("Error en digitalización, no existen las propiedades para el Documento Interno, plantilla 512.");
+                }
+                //Se realiza el recorrido para asignar los valores digitalizados
+                foreach (Propiedades _p in doc.propiedades)
+                {
+                    documento_registrar.propiedades.Find(x => x.prd_nombre.ToUpper().Contains(_p.prd_nombre)).datos = _p.datos;
+                }
+
+                //Se realiza el registro del documento
+                RestClient restClient2 = new RestClient(ConfigurationManager.AppSettings["urlBase"] + "/api/Documento/" + tabla);
+                RestRequest requestSave = new RestRequest("", Method.POST);
+                requestSave.RequestFormat = DataFormat.Json;
+                string postData = JsonConvert.SerializeObject(documento_registrar);
+                string ruta = "c:\\cdp\\67.json";
+                File.WriteAllText(ruta, postData);
+                requestSave.AddParameter("Authorization", string.Format("Bearer " + api.token.access_token), ParameterType.HttpHeader);
+                requestSave.AddParameter("text/json", postData, ParameterType.RequestBody);
+
+                requestSave.Timeout = 1200000;
+                
+                IRestResponse responseSave = restClient2.Execute(requestSave);
+                mensaje = deserial.Deserialize<Mensaje>(responseSave); 
+                return mensaje;
+            }
+        }
+        /// <summary>
+        /// Obtiene el documento de la plantilla 67 por el código documenta
+        /// </summary>
+        public D_67 getDocumento67(string codigo_documental)
+        {
+            JsonDeserializer deserial = new JsonDeserializer();
+
+            //Obtiene la estructura del documento
+            API api = new API();
+            api.urlOAuth = ConfigurationManager.AppSettings["urlOAuth"];
+            api.urlBase = ConfigurationManager.AppSettings["urlBase"];
+            api.client_id = ConfigurationManager.AppSettings["client_id"];
+            api.client_secret = ConfigurationManager.AppSettings["client_secret"];
+            Mensaje mensaje_token = api.ObtenerToken();
+            if (mensaje_token.status_code != 200)
+            {
+                throw new Exception("Error al obtener Token. " + mensaje_token.mensaje);
+            }
+            else
+            {
+                //Obtiene la estructura del documento
+                RestClient restClient = new RestClient(ConfigurationManager.AppSettings["urlBase"] + "/api/Consultacodigodocumental/" + codigo_documental);
+                RestRequest requestInfo;
+                IRestResponse responseInfo;
+                requestInfo = new RestRequest("", Method.GET);
+                requestInfo.AddParameter("Authorization", string.Format("Bearer " + api.token.access_token), ParameterType.HttpHeader);
+                requestInfo.RequestFormat = DataFormat.Json;
+                responseInfo = restClient.Execute(requestInfo);
+
+                //Obtiene las descripciones de las propiedades
+                D_67 informacion_certificado = deserial.Deserialize<D_67>(responseInfo);
+                return informacion_certificado;
+            }
+        }
+
+
+        public byte[] getImagenes(List<Imagen> imagenes)
+        {
+            byte[] documento=null;
+            try
+            {
+                Document doc = new Document(PageSize.A4, 0, 0, 0, 0);
+                using (MemoryStream ms = new MemoryStream())
+                {
+                    PdfWriter writer = PdfWriter.GetInstance(doc, ms);
+                    doc.Open();
+                    foreach(Imagen imagen in imagenes)
+                    {
+                        if(imagen.tipo.ToUpper().Equals("JPG"))
+                        {
+                            byte[] imageBytes = Convert.FromBase64String(imagen.base64);
+                            Image png = Image.GetInstance(imageBytes);
+                            png.ScaleToFit(iTextSharp.text.PageSize.A4);
+                            doc.NewPage();
+                            doc.Add(png);
+                        }
+                    }
+                    doc.Close();
+                    documento = ms.ToArray();
+                    ms.Close();
+                }
+            }
+            catch (Exception ex)
+            {
+                string m = ex.Message;
+                return documento;
+            }
+            return documento;
+        }
+    }
+}
