@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using RestSharp;
 using RestSharp.Deserializers;
+using RestSharp.Serialization.Json;
 using System;
 
 namespace AccesoZALNETRA_API

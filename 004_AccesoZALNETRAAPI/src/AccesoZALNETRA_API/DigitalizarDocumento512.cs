@@ -4,6 +4,7 @@ using iTextSharp.text.pdf;
 using Newtonsoft.Json;
 using RestSharp;
 using RestSharp.Deserializers;
+using RestSharp.Serialization.Json;
 using System;
 using System.Collections.Generic;
 using System.Configuration;

@@ -2,6 +2,7 @@ using Entidades.Digitalizar;
 using Newtonsoft.Json;
 using RestSharp;
 using RestSharp.Deserializers;
+using RestSharp.Serialization.Json;
 using System;
 using System.Configuration;
 

@@ -1,0 +1,6 @@
+namespace Entidades.EasySeguridad
+{
+    public partial class Modulos
+    {
+    }
+}

@@ -1,0 +1,21 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace Entidades.ControlDeudaProveedor
+{
+    public class VTA_CDP_NumeroCuentas
+    {
+        [Key]
+        [Column(Order = 0)]
+        [StringLength(4)]
+        public string banco_id { get; set; }
+
+        [Key]
+        [Column(Order = 1)]
+        [StringLength(20)]
+        public string cuenta_id { get; set; }
+
+        [StringLength(60)]
+        public string cuenta_nombre { get; set; }
+    }
+}
