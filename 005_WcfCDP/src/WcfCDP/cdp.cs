@@ -39,7 +39,7 @@ namespace WcfCDP
                     throw new Exception("La deuda ya se encuentra registrada con el código " + existeDuplicado);
                 }
                 //B) Insertando la Deuda...
-                var carpetaEmail = HttpContext.Current.Request.PhysicalApplicationPath + @"assets\emails\";
+                var carpetaEmail = System.Web.Hosting.HostingEnvironment.ApplicationPhysicalPath + @"assets/emails/";
                 var templateEmail = File.ReadAllText(carpetaEmail + "NuevaDeuda.html");
                 var templateErrorEmail = File.ReadAllText(carpetaEmail + "ErrorDeuda.html");
                 File.AppendAllText("c://cdp/log.txt", "\r\nHora: " + DateTime.Now.ToString() + " Insertando deuda " + num_documento + ", Tipo DOcumento: " + tipo_documento + ", Ruc y Clase: " + ruc_proveedor + " " + clase + ", Valor: " + valor.ToString() + ", Descripción " + descripcion);
@@ -153,7 +153,7 @@ namespace WcfCDP
             }
             catch (Exception ex)
             {
-                var carpetaEmail = HttpContext.Current.Request.PhysicalApplicationPath + @"assets\emails\";
+                var carpetaEmail = System.Web.Hosting.HostingEnvironment.ApplicationPhysicalPath + @"assets/emails/";
                 var templateErrorEmail = File.ReadAllText(carpetaEmail + "ErrorDeuda.html");
                 templateErrorEmail = templateErrorEmail.Replace("$tipo", tipo_documento);
                 templateErrorEmail = templateErrorEmail.Replace("$codigo_registro", codigoRegistro);

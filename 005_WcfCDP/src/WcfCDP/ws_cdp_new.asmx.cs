@@ -45,7 +45,7 @@ namespace WcfCDP
                     throw new Exception("La deuda ya se encuentra registrada con el código " + existeDuplicado);
                 }
                 //B) Insertando la Deuda...
-                var carpetaEmail = HttpContext.Current.Request.PhysicalApplicationPath + @"assets\emails\";
+                var carpetaEmail = HttpContext.Current.Request.PhysicalApplicationPath + @"assets/emails/";
                 var templateEmail = File.ReadAllText(carpetaEmail + "NuevaDeudaSubtipo.html");
                 var templateErrorEmail = File.ReadAllText(carpetaEmail + "ErrorDeuda.html");
 
@@ -174,7 +174,7 @@ namespace WcfCDP
             }
             catch (Exception ex)
             {
-                var carpetaEmail = HttpContext.Current.Request.PhysicalApplicationPath + @"assets\emails\";
+                var carpetaEmail = HttpContext.Current.Request.PhysicalApplicationPath + @"assets/emails/";
                 var templateErrorEmail = File.ReadAllText(carpetaEmail + "ErrorDeuda.html");
                 templateErrorEmail = templateErrorEmail.Replace("$tipo", deudaAuspicioModel.tipo_documento);
                 templateErrorEmail = templateErrorEmail.Replace("$codigo_registro", codigoRegistro);
