@@ -14,7 +14,7 @@ namespace EmailTemplates
 
         public string setFacturaAnulada(EmailFacturaAnulada factura)
         {
-            string path = Url + "AnulacionFacturas\\facturaAnulada.html";
+            string path = Url + "AnulacionFacturas/facturaAnulada.html";
 
 
             string contenidoHtml = System.IO.File.ReadAllText(path);
@@ -46,7 +46,7 @@ namespace EmailTemplates
 
         public string setDeudaPromocion(DeudaPromocion promo)
         {
-            string path = Url + "Promociones\\deudaPromocion.html";
+            string path = Url + "Promociones/deudaPromocion.html";
 
             string contenidoHtml = System.IO.File.ReadAllText(path);
            
@@ -91,7 +91,7 @@ namespace EmailTemplates
 
         public string setDeudaMedicacionFrecuente(DeudaPromocion promo)
         {
-            string path = Url + "Promociones\\medicacionFrecuente.html";
+            string path = Url + "Promociones/medicacionFrecuente.html";
 
 
             string contenidoHtml = System.IO.File.ReadAllText(path);
