@@ -31,5 +31,5 @@ CONF
 cd "$run"
 nohup fastcgi-mono-server4 /applications=/:"$web" /socket=tcp:127.0.0.1:9000 > "$run/fastcgi.log" 2>&1 &
 nginx -c "$run/nginx.conf"
-until curl -sf -o /dev/null "http://127.0.0.1:$port/ws_cdp_new.asmx?wsdl"; do sleep 1; done
+for i in $(seq 120); do curl -sf -o /dev/null "http://127.0.0.1:$port/ws_cdp_new.asmx?wsdl" && break; sleep 1; done
 echo "CDP web application: http://127.0.0.1:$port/ (cdp.svc, WcfCDP.svc, Service1.svc, APIcdp.svc, ws_cdp_new.asmx)"
