@@ -9,7 +9,7 @@ port=${PORT:-8080}
 dotnet build "$web/WcfCDP.csproj" -v q -nologo
 mkdir -p "$run/c:/cdp"
 pkill -f "fastcgi-mono-server4.exe" 2>/dev/null || true
-[ -f "$run/nginx.pid" ] && kill "$(cat "$run/nginx.pid")" 2>/dev/null || true
+pkill -f "nginx -c .*/.run/nginx.conf" 2>/dev/null && sleep 1 || true
 cat > "$run/nginx.conf" <<CONF
 pid $run/nginx.pid;
 error_log $run/nginx-error.log;

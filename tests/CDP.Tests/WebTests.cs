@@ -33,7 +33,7 @@ namespace CDP.Tests
             Datos.Valor<int>("SELECT count(*) FROM cdp.CDP_DeudasProveedores WHERE dpr_id_proveedor = @Ruc AND " + condicion, p);
 
         [Fact]
-        public void cdp_IngresarDeuda_guarda_la_deuda_y_deja_el_correo_pendiente()
+        public void cdp_IngresarDeuda_guarda_la_deuda_deja_el_correo_pendiente_y_rechaza_el_mismo_documento()
         {
             Proveedor p = Datos.NuevoProveedor();
             string r = Datos.Soap("cdp.svc", Accion + "Icdp/IngresarDeuda", "<IngresarDeuda xmlns=\"http://tempuri.org/\">" + Ingreso(p, "F-1") +
@@ -45,6 +45,9 @@ namespace CDP.Tests
             Assert.Contains("<td>" + codigo + "</td>", mensaje);
             Assert.Contains("<td>PROVEEDOR " + p.Ruc + "</td>", mensaje);
             Assert.Contains("<td>150.25</td>", mensaje);
+
+            Assert.Equal("error,La deuda ya se encuentra registrada con el código " + codigo, Datos.Soap("cdp.svc", Accion + "Icdp/IngresarDeuda",
+                "<IngresarDeuda xmlns=\"http://tempuri.org/\">" + Ingreso(p, "F-1") + "<codigo_plan_mercadeo>7</codigo_plan_mercadeo><codigo_auspicio>A7</codigo_auspicio></IngresarDeuda>").Value);
         }
 
         [Fact]
