@@ -36,8 +36,9 @@ namespace CDP.Tests
         public void cdp_IngresarDeuda_guarda_la_deuda_deja_el_correo_pendiente_y_rechaza_el_mismo_documento()
         {
             Proveedor p = Datos.NuevoProveedor();
-            string r = Datos.Soap("cdp.svc", Accion + "Icdp/IngresarDeuda", "<IngresarDeuda xmlns=\"http://tempuri.org/\">" + Ingreso(p, "F-1") +
-                "<codigo_plan_mercadeo>7</codigo_plan_mercadeo><codigo_auspicio>A7</codigo_auspicio></IngresarDeuda>").Value;
+            string llamada = "<IngresarDeuda xmlns=\"http://tempuri.org/\">" + Ingreso(p, "F-1") +
+                "<codigo_plan_mercadeo>7</codigo_plan_mercadeo><codigo_auspicio>A7</codigo_auspicio></IngresarDeuda>";
+            string r = Datos.Soap("cdp.svc", Accion + "Icdp/IngresarDeuda", llamada).Value;
             Assert.StartsWith("ok," + p.Tipo, r);
             string codigo = r.Substring(3);
             Assert.Equal(1, Deudas(p, "dpr_codigo_registro = '" + codigo + "' AND dpr_auspicio = 'A7' AND dpr_plan_mercadeo = 7 AND dpr_saldo = 150.25 AND dpr_codigo_subtipo = 'SOA'"));
@@ -46,8 +47,7 @@ namespace CDP.Tests
             Assert.Contains("<td>PROVEEDOR " + p.Ruc + "</td>", mensaje);
             Assert.Contains("<td>150.25</td>", mensaje);
 
-            Assert.Equal("error,La deuda ya se encuentra registrada con el código " + codigo, Datos.Soap("cdp.svc", Accion + "Icdp/IngresarDeuda",
-                "<IngresarDeuda xmlns=\"http://tempuri.org/\">" + Ingreso(p, "F-1") + "<codigo_plan_mercadeo>7</codigo_plan_mercadeo><codigo_auspicio>A7</codigo_auspicio></IngresarDeuda>").Value);
+            Assert.Equal("error,La deuda ya se encuentra registrada con el código " + codigo, Datos.Soap("cdp.svc", Accion + "Icdp/IngresarDeuda", llamada).Value);
         }
 
         [Fact]
