@@ -22,14 +22,14 @@ namespace iTextSharp.text
 
     public class Image
     {
-        byte[] bytes;
+        XImage imagen;
         public float ScaledWidth { get; private set; }
         public float ScaledHeight { get; private set; }
 
         public static Image GetInstance(byte[] imgb)
         {
-            using (XImage x = XImage.FromStream(new MemoryStream(imgb)))
-                return new Image { bytes = imgb, ScaledWidth = (float)x.PointWidth, ScaledHeight = (float)x.PointHeight };
+            XImage x = XImage.FromStream(new MemoryStream(imgb));
+            return new Image { imagen = x, ScaledWidth = (float)x.PointWidth, ScaledHeight = (float)x.PointHeight };
         }
 
         public void ScaleToFit(Rectangle rect)
@@ -41,8 +41,7 @@ namespace iTextSharp.text
 
         internal void Draw(XGraphics gfx)
         {
-            using (XImage x = XImage.FromStream(new MemoryStream(bytes)))
-                gfx.DrawImage(x, 0, 0, ScaledWidth, ScaledHeight);
+            gfx.DrawImage(imagen, 0, 0, ScaledWidth, ScaledHeight);
         }
     }
 
