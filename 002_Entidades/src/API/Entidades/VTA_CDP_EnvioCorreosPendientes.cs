@@ -5,6 +5,7 @@ namespace Entidades
 {
 		public class VTA_CDP_EnvioCorreosPendientes
 		{
+            [Key]
             [StringLength(20)]
             public string dpr_codigo_registro { get; set; }
 
@@ -20,7 +21,6 @@ namespace Entidades
             public DateTime? pro_fecha_carga_incio { get; set; }
             public DateTime? pro_fecha_carga_fin { get; set; }
 
-            [Key]
             [StringLength(2)]
             public string pro_cobro_parcial { get; set; }
 

@@ -102,7 +102,7 @@ namespace Entidades.Digitalizar
             set
             {
                 _politica_de_compra = value;
-                GetPropiedades.Add(new Propiedades { prd_nombre = "POLITICA DE COMPRA", datos = value.ToString() });
+                GetPropiedades.Add(new Propiedades { prd_nombre = "POLITICA DE COMPRA", datos = value });
             }
         }
         public decimal Rebeat
@@ -150,7 +150,7 @@ namespace Entidades.Digitalizar
             set
             {
                 _nombre_responsable_convenio = value;
-                GetPropiedades.Add(new Propiedades { prd_nombre = "NOMBRE RESPONSABLE CONVENIO", datos = value.ToString() });
+                GetPropiedades.Add(new Propiedades { prd_nombre = "NOMBRE RESPONSABLE CONVENIO", datos = value });
             }
         }
         public string Cargo_responsable_convenio
@@ -162,7 +162,7 @@ namespace Entidades.Digitalizar
             set
             {
                 _cargo_responsable_convenio = value;
-                GetPropiedades.Add(new Propiedades { prd_nombre = "CARGO RESPONSABLE CONVENIO", datos = value.ToString() });
+                GetPropiedades.Add(new Propiedades { prd_nombre = "CARGO RESPONSABLE CONVENIO", datos = value });
             }
         }
         public string Comprador
@@ -174,7 +174,7 @@ namespace Entidades.Digitalizar
             set
             {
                 _comprador = value;
-                GetPropiedades.Add(new Propiedades { prd_nombre = "COMPRADOR", datos = value.ToString() });
+                GetPropiedades.Add(new Propiedades { prd_nombre = "COMPRADOR", datos = value });
             }
         }
 
@@ -198,7 +198,7 @@ namespace Entidades.Digitalizar
             set
             {
                 _linea = value;
-                GetPropiedades.Add(new Propiedades { prd_nombre = "LINEA", datos = value.ToString() });
+                GetPropiedades.Add(new Propiedades { prd_nombre = "LINEA", datos = value });
             }
         }
         #endregion Propiedades

@@ -40,7 +40,7 @@ namespace Entidades.Digitalizar
             set
             {
                 _comprador = value;
-                GetPropiedades.Add(new Propiedades { prd_nombre = "COMPRADOR", datos = value.ToString() });
+                GetPropiedades.Add(new Propiedades { prd_nombre = "COMPRADOR", datos = value });
             }
         }
         public string Di
@@ -52,7 +52,7 @@ namespace Entidades.Digitalizar
             set
             {
                 _di = value;
-                GetPropiedades.Add(new Propiedades { prd_nombre = "DI", datos = value.ToString() });
+                GetPropiedades.Add(new Propiedades { prd_nombre = "DI", datos = value });
             }
         }
         public DateTime Fecha_emision
@@ -99,7 +99,7 @@ namespace Entidades.Digitalizar
             set
             {
                 _usuario = value;
-                GetPropiedades.Add(new Propiedades { prd_nombre = "USUARIO", datos = value.ToString() });
+                GetPropiedades.Add(new Propiedades { prd_nombre = "USUARIO", datos = value });
             }
         }
     }

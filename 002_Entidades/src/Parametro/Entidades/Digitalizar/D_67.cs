@@ -40,7 +40,7 @@ namespace Entidades.Digitalizar
                     new Propiedades
                     {
                         prd_nombre = "ID PROMOCION",
-                        datos = value.ToString()
+                        datos = value
                     });
             }
         }
@@ -58,7 +58,7 @@ namespace Entidades.Digitalizar
                     new Propiedades
                     {
                         prd_nombre = "NOMBRE DE LA PROMOCION",
-                        datos = value.ToString()
+                        datos = value
                     });
             }
         }
