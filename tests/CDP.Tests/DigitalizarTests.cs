@@ -48,7 +48,8 @@ namespace CDP.Tests
         [Fact]
         public void Documento156_se_digitaliza_y_se_lee_por_su_codigo()
         {
-            var propiedades = new D_156_Propiedades { Monto = 1500.5, Comprador = "ANA TORRES", Linea = "GENERICOS" };
+            var propiedades = new D_156_Propiedades { Monto = 1500.5, Comprador = "ANA TORRES", Linea = "GENERICOS", Politica_de_compra = null };
+            propiedades.GetPropiedades.Add(new Propiedades { prd_nombre = "% rebeat", datos = "5" });
             var doc = new D_156 { usuarioRegistra = "jperez", ipRegistra = "127.0.0.1", propiedades = propiedades.GetPropiedades };
             doc.propietario.ciPasRuc = "0990001112001";
             Mensaje mensaje = new DigitalizarDocumento().DigitalizarDocuento156(doc);
@@ -60,12 +61,14 @@ namespace CDP.Tests
             Assert.Equal("ANA TORRES", Dato(leido.propiedades, "COMPRADOR"));
             Assert.Equal("GENERICOS", Dato(leido.propiedades, "LINEA"));
             Assert.Equal(1500.5.ToString(), Dato(leido.propiedades, "MONTO"));
+            Assert.Equal("5", Dato(leido.propiedades, "% REBEAT"));
+            Assert.Null(Dato(leido.propiedades, "POLITICA DE COMPRA"));
         }
 
         [Fact]
         public void Documento512_se_digitaliza_y_se_lee_por_su_codigo()
         {
-            var propiedades = new D_512_Propiedades { Di = "DI-88", Usuario = "mlopez", Fecha_emision = new DateTime(2026, 12, 1) };
+            var propiedades = new D_512_Propiedades { Di = "DI-88", Usuario = "mlopez", Comprador = null, Fecha_emision = new DateTime(2026, 12, 1) };
             var doc = new D_512 { usuarioRegistra = "mlopez", propiedades = propiedades.GetPropiedades };
             Mensaje mensaje = new DigitalizarDocumento512().DigitalizarDocumento_512(doc);
             Assert.Equal(200, mensaje.status_code);
@@ -73,19 +76,23 @@ namespace CDP.Tests
             D_512 leido = new DigitalizarDocumento512().getDocumento512(mensaje.mensaje);
             Assert.Equal("DI-88", Dato(leido.propiedades, "DI"));
             Assert.Equal("2026/12/01", Dato(leido.propiedades, "FECHA EMISION"));
+
+            doc.propiedades.Add(new Propiedades { prd_nombre = "COMPRA", datos = "parcial" });
+            Exception error = Assert.Throws<Exception>(() => new DigitalizarDocumento512().DigitalizarDocumento_512(doc));
+            Assert.Equal("Error en digitalización, la propiedad COMPRA no existe en la plantilla 512.", error.Message);
         }
 
         [Fact]
         public void Documento67_se_digitaliza_y_se_lee_por_su_codigo()
         {
-            var propiedades = new D_67_Propiedades { ID_Promocion = "P-9", Nombre_Promocion = "DOS POR UNO", Fecha_Fin_Promocion = new DateTime(2026, 12, 31) };
+            var propiedades = new D_67_Propiedades { ID_Promocion = "P-9", Nombre_Promocion = null, Fecha_Fin_Promocion = new DateTime(2026, 12, 31) };
             var doc = new D_67 { usuarioRegistra = "jperez", propiedades = propiedades.GetPropiedades };
             Mensaje mensaje = new DigitalizarDocumento67().DigitalizarDocumento_67(doc);
             Assert.Equal(200, mensaje.status_code);
 
             D_67 leido = new DigitalizarDocumento67().getDocumento67(mensaje.mensaje);
             Assert.Equal("P-9", Dato(leido.propiedades, "ID PROMOCION"));
-            Assert.Equal("DOS POR UNO", Dato(leido.propiedades, "NOMBRE DE LA PROMOCION"));
+            Assert.Null(Dato(leido.propiedades, "NOMBRE DE LA PROMOCION"));
             Assert.Equal("2026/12/31", Dato(leido.propiedades, "FECHA FIN PROMOCION"));
         }
 

@@ -64,7 +64,12 @@ namespace AccesoZALNETRA_API
                 //Se realiza el recorrido para asignar los valores digitalizados
                 foreach (Propiedades _p in doc.propiedades)
                 {
-                    documento_registrar.propiedades.Find(x => x.prd_nombre.ToUpper().Contains(_p.prd_nombre)).datos = _p.datos;
+                    Propiedades propiedad = documento_registrar.propiedades.Find(x => x.prd_nombre.Equals(_p.prd_nombre, StringComparison.OrdinalIgnoreCase));
+                    if (propiedad == null)
+                    {
+                        throw new Exception("Error en digitalización, la propiedad " + _p.prd_nombre + " no existe en la plantilla 156.");
+                    }
+                    propiedad.datos = _p.datos;
                 }
                 //Se realiza el registro del documento
                 RestClient restClient2 = new RestClient(api.urlBase + "/api/Documento/" + tabla);

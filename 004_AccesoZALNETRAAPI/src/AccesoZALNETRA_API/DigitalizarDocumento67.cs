@@ -63,7 +63,12 @@ namespace AccesoZALNETRA_API
                 //Se realiza el recorrido para asignar los valores digitalizados
                 foreach (Propiedades _p in doc.propiedades)
                 {
-                    documento_registrar.propiedades.Find(x => x.prd_nombre.ToUpper().Contains(_p.prd_nombre)).datos = _p.datos;
+                    Propiedades propiedad = documento_registrar.propiedades.Find(x => x.prd_nombre.Equals(_p.prd_nombre, StringComparison.OrdinalIgnoreCase));
+                    if (propiedad == null)
+                    {
+                        throw new Exception("Error en digitalización, la propiedad " + _p.prd_nombre + " no existe en la plantilla 67.");
+                    }
+                    propiedad.datos = _p.datos;
                 }
 
                 //Se realiza el registro del documento
@@ -71,8 +76,12 @@ namespace AccesoZALNETRA_API
                 RestRequest requestSave = new RestRequest("", Method.POST);
                 requestSave.RequestFormat = DataFormat.Json;
                 string postData = JsonConvert.SerializeObject(documento_registrar);
-                string ruta = "c:\\cdp\\67.json";
-                File.WriteAllText(ruta, postData);
+                string ruta = "c://cdp/67.json";
+                try
+                {
+                    File.WriteAllText(ruta, postData);
+                }
+                catch (Exception) { }
                 requestSave.AddParameter("Authorization", string.Format("Bearer " + api.token.access_token), ParameterType.HttpHeader);
                 requestSave.AddParameter("text/json", postData, ParameterType.RequestBody);
 
