@@ -36,7 +36,7 @@ namespace CDP.Tests
         public void cdp_IngresarDeuda_guarda_la_deuda_deja_el_correo_pendiente_y_rechaza_el_mismo_documento()
         {
             Proveedor p = Datos.NuevoProveedor();
-            string llamada = "<IngresarDeuda xmlns=\"http://tempuri.org/\">" + Ingreso(p, "F-1") +
+            string llamada = "<IngresarDeuda xmlns=\"http://tempuri.org/\">" + Ingreso(p, "F&amp;1") +
                 "<codigo_plan_mercadeo>7</codigo_plan_mercadeo><codigo_auspicio>A7</codigo_auspicio></IngresarDeuda>";
             string r = Datos.Soap("cdp.svc", Accion + "Icdp/IngresarDeuda", llamada).Value;
             Assert.StartsWith("ok," + p.Tipo, r);
@@ -46,6 +46,7 @@ namespace CDP.Tests
             Assert.Contains("<td>" + codigo + "</td>", mensaje);
             Assert.Contains("<td>PROVEEDOR " + p.Ruc + "</td>", mensaje);
             Assert.Contains("<td>150.25</td>", mensaje);
+            Assert.Contains("<td>F&amp;1</td>", mensaje);
 
             Assert.Equal("error,La deuda ya se encuentra registrada con el código " + codigo, Datos.Soap("cdp.svc", Accion + "Icdp/IngresarDeuda", llamada).Value);
         }
@@ -73,12 +74,12 @@ namespace CDP.Tests
         public void ws_IngresarDeudaAuspicio_guarda_la_deuda_con_su_subtipo()
         {
             Proveedor p = Datos.NuevoProveedor();
-            Datos.Ejecutar("INSERT INTO cdp.tbl_SubtipoCatalogoAplicaciones VALUES ('S' || @Clase, 'revista mensual', true, true)", p);
+            Datos.Ejecutar("INSERT INTO cdp.tbl_SubtipoCatalogoAplicaciones VALUES ('S' || @Clase, 'revista <mensual>', true, true)", p);
             string r = Datos.Soap(Ws, Accion + "IngresarDeudaAuspicio", "<IngresarDeudaAuspicio xmlns=\"http://tempuri.org/\"><deudaAuspicioModel>" + Ingreso(p, "F-4") +
                 "<subtipo_documento>S" + p.Clase + "</subtipo_documento><codigo_plan_mercadeo>3</codigo_plan_mercadeo><codigo_auspicio>A3</codigo_auspicio></deudaAuspicioModel></IngresarDeudaAuspicio>").Value;
             Assert.StartsWith("ok," + p.Tipo, r);
             Assert.Equal(1, Deudas(p, "dpr_codigo_subtipo = 'S' || dpr_clase"));
-            Assert.Contains("REVISTA MENSUAL", Datos.Valor<string>("SELECT mail_mensaje FROM cdp.tbl_Mail WHERE mail_para = @Usuario || '@empresa.example'", p));
+            Assert.Contains("REVISTA &lt;MENSUAL&gt;", Datos.Valor<string>("SELECT mail_mensaje FROM cdp.tbl_Mail WHERE mail_para = @Usuario || '@empresa.example'", p));
         }
 
         [Fact]

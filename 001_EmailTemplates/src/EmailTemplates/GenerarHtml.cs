@@ -1,5 +1,6 @@
 using EmailTemplates.Model;
 using System;
+using System.Net;
 
 namespace EmailTemplates
 {
@@ -19,24 +20,24 @@ namespace EmailTemplates
 
             string contenidoHtml = System.IO.File.ReadAllText(path);
 
-            contenidoHtml = contenidoHtml.Replace("$FacturaSRI", factura.FacturaSRI);
-            contenidoHtml = contenidoHtml.Replace("$FacturaSAP", factura.FacturaSAP);
-            contenidoHtml = contenidoHtml.Replace("$NumeroPedido", factura.NumeroPedido);
-            contenidoHtml = contenidoHtml.Replace("$Proveedor", factura.Proveedor);
-            contenidoHtml = contenidoHtml.Replace("$Ruc", factura.Ruc);
-            contenidoHtml = contenidoHtml.Replace("$Monto", factura.Monto);
-            contenidoHtml = contenidoHtml.Replace("$Fecha", factura.FechaAnulacion);
-            contenidoHtml = contenidoHtml.Replace("$AnuladoPor", factura.AuladoPor);
-            contenidoHtml = contenidoHtml.Replace("$NotaCredito", factura.NumeroNC);
+            contenidoHtml = contenidoHtml.Replace("$FacturaSRI", WebUtility.HtmlEncode(factura.FacturaSRI));
+            contenidoHtml = contenidoHtml.Replace("$FacturaSAP", WebUtility.HtmlEncode(factura.FacturaSAP));
+            contenidoHtml = contenidoHtml.Replace("$NumeroPedido", WebUtility.HtmlEncode(factura.NumeroPedido));
+            contenidoHtml = contenidoHtml.Replace("$Proveedor", WebUtility.HtmlEncode(factura.Proveedor));
+            contenidoHtml = contenidoHtml.Replace("$Ruc", WebUtility.HtmlEncode(factura.Ruc));
+            contenidoHtml = contenidoHtml.Replace("$Monto", WebUtility.HtmlEncode(factura.Monto));
+            contenidoHtml = contenidoHtml.Replace("$Fecha", WebUtility.HtmlEncode(factura.FechaAnulacion));
+            contenidoHtml = contenidoHtml.Replace("$AnuladoPor", WebUtility.HtmlEncode(factura.AuladoPor));
+            contenidoHtml = contenidoHtml.Replace("$NotaCredito", WebUtility.HtmlEncode(factura.NumeroNC));
 
             string item = string.Empty;
             foreach (EmailFacturaAnuladaDetalle detalle in factura.Detalle)
             {
-                item += string.Format("<tr><td>{0}</td><td>{1}</td><td>{2}</td><td>{3}</td><td>{4}</td></tr>", detalle.CodigoDeuda,
-                                                         detalle.laboratorio,
-                                                         detalle.NombreDeuda,
-                                                         detalle.ValorReversado,
-                                                         detalle.NuevoSaldo);
+                item += string.Format("<tr><td>{0}</td><td>{1}</td><td>{2}</td><td>{3}</td><td>{4}</td></tr>", WebUtility.HtmlEncode(detalle.CodigoDeuda),
+                                                         WebUtility.HtmlEncode(detalle.laboratorio),
+                                                         WebUtility.HtmlEncode(detalle.NombreDeuda),
+                                                         WebUtility.HtmlEncode(detalle.ValorReversado),
+                                                         WebUtility.HtmlEncode(detalle.NuevoSaldo));
             }
 
             contenidoHtml = contenidoHtml.Replace("$tabla", item);
@@ -50,9 +51,9 @@ namespace EmailTemplates
 
             string contenidoHtml = System.IO.File.ReadAllText(path);
            
-            contenidoHtml = contenidoHtml.Replace("$NombreRazon", promo.nombre_razon.ToUpper());
-            contenidoHtml = contenidoHtml.Replace("$Total", promo.total);
-            contenidoHtml = contenidoHtml.Replace("$Laboratorio", promo.laboratorio.ToUpper());
+            contenidoHtml = contenidoHtml.Replace("$NombreRazon", WebUtility.HtmlEncode(promo.nombre_razon.ToUpper()));
+            contenidoHtml = contenidoHtml.Replace("$Total", WebUtility.HtmlEncode(promo.total));
+            contenidoHtml = contenidoHtml.Replace("$Laboratorio", WebUtility.HtmlEncode(promo.laboratorio.ToUpper()));
 
 
             string item = string.Empty;
@@ -72,15 +73,15 @@ namespace EmailTemplates
                 row += "</tr>";
 
                 item += string.Format(row,
-                detalle.codigo_deuda,
-                detalle.num_promocion,
-                detalle.nombre_promocion,
-                detalle.fecha_inicio,
-                detalle.fecha_fin,
-                detalle.fecha_cobro_desde,
-                detalle.fecha_cobro_hasta,
-                detalle.cobro_parcial,
-                detalle.total);
+                WebUtility.HtmlEncode(detalle.codigo_deuda),
+                WebUtility.HtmlEncode(detalle.num_promocion),
+                WebUtility.HtmlEncode(detalle.nombre_promocion),
+                WebUtility.HtmlEncode(detalle.fecha_inicio),
+                WebUtility.HtmlEncode(detalle.fecha_fin),
+                WebUtility.HtmlEncode(detalle.fecha_cobro_desde),
+                WebUtility.HtmlEncode(detalle.fecha_cobro_hasta),
+                WebUtility.HtmlEncode(detalle.cobro_parcial),
+                WebUtility.HtmlEncode(detalle.total));
             }
 
             contenidoHtml = contenidoHtml.Replace("$tabla", item);
@@ -96,9 +97,9 @@ namespace EmailTemplates
 
             string contenidoHtml = System.IO.File.ReadAllText(path);
 
-            contenidoHtml = contenidoHtml.Replace("$NombreRazon", promo.nombre_razon.ToUpper());
-            contenidoHtml = contenidoHtml.Replace("$Total", promo.total);
-            contenidoHtml = contenidoHtml.Replace("$Laboratorio", promo.laboratorio.ToUpper());
+            contenidoHtml = contenidoHtml.Replace("$NombreRazon", WebUtility.HtmlEncode(promo.nombre_razon.ToUpper()));
+            contenidoHtml = contenidoHtml.Replace("$Total", WebUtility.HtmlEncode(promo.total));
+            contenidoHtml = contenidoHtml.Replace("$Laboratorio", WebUtility.HtmlEncode(promo.laboratorio.ToUpper()));
 
             string item = string.Empty;
             foreach (DeudaPromocionDetalle detalle in promo.Detalle)
@@ -112,11 +113,11 @@ namespace EmailTemplates
                 row += "</tr>";
 
                 item += string.Format(row,
-                    detalle.codigo_deuda,
-                    detalle.nombre_promocion,
-                    detalle.fecha_cobro_desde,
-                    detalle.fecha_cobro_hasta,
-                    detalle.total
+                    WebUtility.HtmlEncode(detalle.codigo_deuda),
+                    WebUtility.HtmlEncode(detalle.nombre_promocion),
+                    WebUtility.HtmlEncode(detalle.fecha_cobro_desde),
+                    WebUtility.HtmlEncode(detalle.fecha_cobro_hasta),
+                    WebUtility.HtmlEncode(detalle.total)
                     );
             }
 

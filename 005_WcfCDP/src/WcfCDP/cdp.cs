@@ -98,12 +98,12 @@ namespace WcfCDP
                     //D) Enviando mail de confirmación....
                     VTA_CDP_DeudasProveedores deudaVta = servicio.getDeudaVTA(deudaProvedor.codigo_registro, deudaProvedor.id_proveedor, deudaProvedor.clase);
 
-                    templateEmail = templateEmail.Replace("$tipo", deudaVta.ctapp_nombre);
-                    templateEmail = templateEmail.Replace("$codigo_registro", deudaVta.dpr_codigo_registro);
-                    templateEmail = templateEmail.Replace("$referencia", num_documento);
-                    templateEmail = templateEmail.Replace("$proveedor", deudaVta.nombre_proveedor);
-                    templateEmail = templateEmail.Replace("$laboratorio", deudaVta.laboratorio);
-                    templateEmail = templateEmail.Replace("$descripcion", deudaVta.dpr_nombre_deuda);
+                    templateEmail = templateEmail.Replace("$tipo", HttpUtility.HtmlEncode(deudaVta.ctapp_nombre));
+                    templateEmail = templateEmail.Replace("$codigo_registro", HttpUtility.HtmlEncode(deudaVta.dpr_codigo_registro));
+                    templateEmail = templateEmail.Replace("$referencia", HttpUtility.HtmlEncode(num_documento));
+                    templateEmail = templateEmail.Replace("$proveedor", HttpUtility.HtmlEncode(deudaVta.nombre_proveedor));
+                    templateEmail = templateEmail.Replace("$laboratorio", HttpUtility.HtmlEncode(deudaVta.laboratorio));
+                    templateEmail = templateEmail.Replace("$descripcion", HttpUtility.HtmlEncode(deudaVta.dpr_nombre_deuda));
                     templateEmail = templateEmail.Replace("$valor", deudaVta.dpr_total_deuda.ToString());
 
                     string originalUsuario = userInfoObj.email;
@@ -126,14 +126,14 @@ namespace WcfCDP
                 }
                 else
                 {
-                    templateErrorEmail = templateErrorEmail.Replace("$tipo", tipo_documento);
+                    templateErrorEmail = templateErrorEmail.Replace("$tipo", HttpUtility.HtmlEncode(tipo_documento));
                     templateErrorEmail = templateErrorEmail.Replace("$codigo_registro", "N/A");
-                    templateErrorEmail = templateErrorEmail.Replace("$referencia", num_documento);
-                    templateErrorEmail = templateErrorEmail.Replace("$proveedor", ruc_proveedor);
-                    templateErrorEmail = templateErrorEmail.Replace("$laboratorio", clase);
-                    templateErrorEmail = templateErrorEmail.Replace("$descripcion", descripcion);
+                    templateErrorEmail = templateErrorEmail.Replace("$referencia", HttpUtility.HtmlEncode(num_documento));
+                    templateErrorEmail = templateErrorEmail.Replace("$proveedor", HttpUtility.HtmlEncode(ruc_proveedor));
+                    templateErrorEmail = templateErrorEmail.Replace("$laboratorio", HttpUtility.HtmlEncode(clase));
+                    templateErrorEmail = templateErrorEmail.Replace("$descripcion", HttpUtility.HtmlEncode(descripcion));
                     templateErrorEmail = templateErrorEmail.Replace("$valor", valor.ToString());
-                    templateErrorEmail = templateErrorEmail.Replace("$error", resp);
+                    templateErrorEmail = templateErrorEmail.Replace("$error", HttpUtility.HtmlEncode(resp));
                     tbl_Mail email = new tbl_Mail();
                     email.mail_adjunto = "";
                     email.mail_asunto = "CDP - Ingreso de Deuda Externo Error";
@@ -155,14 +155,14 @@ namespace WcfCDP
             {
                 var carpetaEmail = System.Web.Hosting.HostingEnvironment.ApplicationPhysicalPath + @"assets/emails/";
                 var templateErrorEmail = File.ReadAllText(carpetaEmail + "ErrorDeuda.html");
-                templateErrorEmail = templateErrorEmail.Replace("$tipo", tipo_documento);
-                templateErrorEmail = templateErrorEmail.Replace("$codigo_registro", codigoRegistro);
-                templateErrorEmail = templateErrorEmail.Replace("$referencia", num_documento);
-                templateErrorEmail = templateErrorEmail.Replace("$proveedor", ruc_proveedor);
-                templateErrorEmail = templateErrorEmail.Replace("$laboratorio", clase);
-                templateErrorEmail = templateErrorEmail.Replace("$descripcion", descripcion);
+                templateErrorEmail = templateErrorEmail.Replace("$tipo", HttpUtility.HtmlEncode(tipo_documento));
+                templateErrorEmail = templateErrorEmail.Replace("$codigo_registro", HttpUtility.HtmlEncode(codigoRegistro));
+                templateErrorEmail = templateErrorEmail.Replace("$referencia", HttpUtility.HtmlEncode(num_documento));
+                templateErrorEmail = templateErrorEmail.Replace("$proveedor", HttpUtility.HtmlEncode(ruc_proveedor));
+                templateErrorEmail = templateErrorEmail.Replace("$laboratorio", HttpUtility.HtmlEncode(clase));
+                templateErrorEmail = templateErrorEmail.Replace("$descripcion", HttpUtility.HtmlEncode(descripcion));
                 templateErrorEmail = templateErrorEmail.Replace("$valor", valor.ToString());
-                templateErrorEmail = templateErrorEmail.Replace("$error", ex.Message);
+                templateErrorEmail = templateErrorEmail.Replace("$error", HttpUtility.HtmlEncode(ex.Message));
                 tbl_Mail email = new tbl_Mail();
                 email.mail_adjunto = "";
                 email.mail_asunto = "CDP - Ingreso de Deuda Externo Error";

@@ -117,13 +117,13 @@ namespace WcfCDP
                     //D) Enviando mail de confirmación....
                     VTA_CDP_DeudasProveedores deudaVta = servicio.getDeudaVTA(deudaProvedor.codigo_registro, deudaProvedor.id_proveedor, deudaProvedor.clase);
 
-                    templateEmail = templateEmail.Replace("$tipo", deudaVta.ctapp_nombre);
-                    templateEmail = templateEmail.Replace("$subtipo", deudaVta.subtipo_nombre.ToUpper());
-                    templateEmail = templateEmail.Replace("$codigo_registro", deudaVta.dpr_codigo_registro);
-                    templateEmail = templateEmail.Replace("$referencia", deudaAuspicioModel.tipo_documento + deudaAuspicioModel.num_documento);
-                    templateEmail = templateEmail.Replace("$proveedor", deudaVta.nombre_proveedor);
-                    templateEmail = templateEmail.Replace("$laboratorio", deudaVta.laboratorio);
-                    templateEmail = templateEmail.Replace("$descripcion", deudaVta.dpr_nombre_deuda);
+                    templateEmail = templateEmail.Replace("$tipo", HttpUtility.HtmlEncode(deudaVta.ctapp_nombre));
+                    templateEmail = templateEmail.Replace("$subtipo", HttpUtility.HtmlEncode(deudaVta.subtipo_nombre.ToUpper()));
+                    templateEmail = templateEmail.Replace("$codigo_registro", HttpUtility.HtmlEncode(deudaVta.dpr_codigo_registro));
+                    templateEmail = templateEmail.Replace("$referencia", HttpUtility.HtmlEncode(deudaAuspicioModel.tipo_documento + deudaAuspicioModel.num_documento));
+                    templateEmail = templateEmail.Replace("$proveedor", HttpUtility.HtmlEncode(deudaVta.nombre_proveedor));
+                    templateEmail = templateEmail.Replace("$laboratorio", HttpUtility.HtmlEncode(deudaVta.laboratorio));
+                    templateEmail = templateEmail.Replace("$descripcion", HttpUtility.HtmlEncode(deudaVta.dpr_nombre_deuda));
                     templateEmail = templateEmail.Replace("$valor", deudaVta.dpr_total_deuda.ToString());
 
                     string originalUsuario = userInfoObj.email;
@@ -146,14 +146,14 @@ namespace WcfCDP
                 }
                 else
                 {
-                    templateErrorEmail = templateErrorEmail.Replace("$tipo", deudaAuspicioModel.tipo_documento);
+                    templateErrorEmail = templateErrorEmail.Replace("$tipo", HttpUtility.HtmlEncode(deudaAuspicioModel.tipo_documento));
                     templateErrorEmail = templateErrorEmail.Replace("$codigo_registro", "N/A");
-                    templateErrorEmail = templateErrorEmail.Replace("$referencia", deudaAuspicioModel.num_documento);
-                    templateErrorEmail = templateErrorEmail.Replace("$proveedor", deudaAuspicioModel.ruc_proveedor);
-                    templateErrorEmail = templateErrorEmail.Replace("$laboratorio", deudaAuspicioModel.clase);
-                    templateErrorEmail = templateErrorEmail.Replace("$descripcion", deudaAuspicioModel.descripcion);
+                    templateErrorEmail = templateErrorEmail.Replace("$referencia", HttpUtility.HtmlEncode(deudaAuspicioModel.num_documento));
+                    templateErrorEmail = templateErrorEmail.Replace("$proveedor", HttpUtility.HtmlEncode(deudaAuspicioModel.ruc_proveedor));
+                    templateErrorEmail = templateErrorEmail.Replace("$laboratorio", HttpUtility.HtmlEncode(deudaAuspicioModel.clase));
+                    templateErrorEmail = templateErrorEmail.Replace("$descripcion", HttpUtility.HtmlEncode(deudaAuspicioModel.descripcion));
                     templateErrorEmail = templateErrorEmail.Replace("$valor", deudaAuspicioModel.valor.ToString());
-                    templateErrorEmail = templateErrorEmail.Replace("$error", resp);
+                    templateErrorEmail = templateErrorEmail.Replace("$error", HttpUtility.HtmlEncode(resp));
 
                     tbl_Mail email = new tbl_Mail();
                     email.mail_adjunto = "";
@@ -176,14 +176,14 @@ namespace WcfCDP
             {
                 var carpetaEmail = HttpContext.Current.Request.PhysicalApplicationPath + @"assets/emails/";
                 var templateErrorEmail = File.ReadAllText(carpetaEmail + "ErrorDeuda.html");
-                templateErrorEmail = templateErrorEmail.Replace("$tipo", deudaAuspicioModel.tipo_documento);
-                templateErrorEmail = templateErrorEmail.Replace("$codigo_registro", codigoRegistro);
-                templateErrorEmail = templateErrorEmail.Replace("$referencia", deudaAuspicioModel.num_documento);
-                templateErrorEmail = templateErrorEmail.Replace("$proveedor", deudaAuspicioModel.ruc_proveedor);
-                templateErrorEmail = templateErrorEmail.Replace("$laboratorio", deudaAuspicioModel.clase);
-                templateErrorEmail = templateErrorEmail.Replace("$descripcion", deudaAuspicioModel.descripcion);
+                templateErrorEmail = templateErrorEmail.Replace("$tipo", HttpUtility.HtmlEncode(deudaAuspicioModel.tipo_documento));
+                templateErrorEmail = templateErrorEmail.Replace("$codigo_registro", HttpUtility.HtmlEncode(codigoRegistro));
+                templateErrorEmail = templateErrorEmail.Replace("$referencia", HttpUtility.HtmlEncode(deudaAuspicioModel.num_documento));
+                templateErrorEmail = templateErrorEmail.Replace("$proveedor", HttpUtility.HtmlEncode(deudaAuspicioModel.ruc_proveedor));
+                templateErrorEmail = templateErrorEmail.Replace("$laboratorio", HttpUtility.HtmlEncode(deudaAuspicioModel.clase));
+                templateErrorEmail = templateErrorEmail.Replace("$descripcion", HttpUtility.HtmlEncode(deudaAuspicioModel.descripcion));
                 templateErrorEmail = templateErrorEmail.Replace("$valor", deudaAuspicioModel.valor.ToString());
-                templateErrorEmail = templateErrorEmail.Replace("$error", ex.Message);
+                templateErrorEmail = templateErrorEmail.Replace("$error", HttpUtility.HtmlEncode(ex.Message));
 
                 tbl_Mail email = new tbl_Mail();
                 email.mail_adjunto = "";
