@@ -9,6 +9,9 @@ namespace WcfCDP
 {
     public class cdp : Icdp
     {
+        // Los servicios de la aplicación escriben en el mismo log a la vez
+        internal static readonly object bloqueoLog = new object();
+
         public string IngresarDeuda(string num_documento,
                                     string tipo_documento,
                                     string ruc_proveedor,
@@ -31,7 +34,7 @@ namespace WcfCDP
                     throw new Exception("No se ha podido obtener información del usuario " + usuario);
                 }
 
-                File.AppendAllText("c://cdp/log.txt", "\r\nHora: " + DateTime.Now.ToString() + " NUEVA TRANSACCION **********************************");
+                lock (cdp.bloqueoLog) File.AppendAllText("c://cdp/log.txt", "\r\nHora: " + DateTime.Now.ToString() + " NUEVA TRANSACCION **********************************");
                 //A) Verificando sino existe un registro duplicado
                 string existeDuplicado = servicio.ExisteDocumentoAuspicio(tipo_documento, num_documento);
                 if (!existeDuplicado.Equals("OK"))
@@ -42,7 +45,7 @@ namespace WcfCDP
                 var carpetaEmail = System.Web.Hosting.HostingEnvironment.ApplicationPhysicalPath + @"assets/emails/";
                 var templateEmail = File.ReadAllText(carpetaEmail + "NuevaDeuda.html");
                 var templateErrorEmail = File.ReadAllText(carpetaEmail + "ErrorDeuda.html");
-                File.AppendAllText("c://cdp/log.txt", "\r\nHora: " + DateTime.Now.ToString() + " Insertando deuda " + num_documento + ", Tipo DOcumento: " + tipo_documento + ", Ruc y Clase: " + ruc_proveedor + " " + clase + ", Valor: " + valor.ToString() + ", Descripción " + descripcion);
+                lock (cdp.bloqueoLog) File.AppendAllText("c://cdp/log.txt", "\r\nHora: " + DateTime.Now.ToString() + " Insertando deuda " + num_documento + ", Tipo DOcumento: " + tipo_documento + ", Ruc y Clase: " + ruc_proveedor + " " + clase + ", Valor: " + valor.ToString() + ", Descripción " + descripcion);
                 string proveedorNombre = servicio.getNombreProveedor(ruc_proveedor);
                 string claseNombre = servicio.getNombreClase(clase);
                 if (string.IsNullOrEmpty(proveedorNombre))
@@ -93,7 +96,7 @@ namespace WcfCDP
                 String resp = servicio.grabarDeuda(deudaProvedor);
                 if (resp.Equals("ok"))
                 {
-                    File.AppendAllText("c://cdp/log.txt", "\r\nHora: " + DateTime.Now.ToString() + " Deuda insertada " + deudaProvedor.codigo_registro + ": " + num_documento + ", Tipo DOcumento: " + tipo_documento + ", Ruc y Clase: " + ruc_proveedor + " " + clase + ", Valor: " + valor.ToString() + ", Descripción " + descripcion);
+                    lock (cdp.bloqueoLog) File.AppendAllText("c://cdp/log.txt", "\r\nHora: " + DateTime.Now.ToString() + " Deuda insertada " + deudaProvedor.codigo_registro + ": " + num_documento + ", Tipo DOcumento: " + tipo_documento + ", Ruc y Clase: " + ruc_proveedor + " " + clase + ", Valor: " + valor.ToString() + ", Descripción " + descripcion);
                     codigoRegistro = "Registrada " + deudaProvedor.codigo_registro;
                     //D) Enviando mail de confirmación....
                     VTA_CDP_DeudasProveedores deudaVta = servicio.getDeudaVTA(deudaProvedor.codigo_registro, deudaProvedor.id_proveedor, deudaProvedor.clase);
@@ -121,7 +124,7 @@ namespace WcfCDP
                     email.mail_usuario = usuario;
 
                     servicio.guardarEmail(email);
-                    File.AppendAllText("c://cdp/log.txt", "\r\nHora: " + DateTime.Now.ToString() + " Respuesta: " + resp + ": " + num_documento + ", Tipo DOcumento: " + tipo_documento + ", Ruc y Clase: " + ruc_proveedor + " " + clase + ", Valor: " + valor.ToString() + ", Descripción " + descripcion);
+                    lock (cdp.bloqueoLog) File.AppendAllText("c://cdp/log.txt", "\r\nHora: " + DateTime.Now.ToString() + " Respuesta: " + resp + ": " + num_documento + ", Tipo DOcumento: " + tipo_documento + ", Ruc y Clase: " + ruc_proveedor + " " + clase + ", Valor: " + valor.ToString() + ", Descripción " + descripcion);
                     return "ok," + deudaProvedor.codigo_registro;
                 }
                 else
@@ -147,7 +150,7 @@ namespace WcfCDP
                     email.mail_para = "sistemas@empresa.example";
                     email.mail_usuario = usuario;
                     servicio.guardarEmail(email);
-                    File.AppendAllText("c://cdp/log.txt", "\r\nHora: " + DateTime.Now.ToString() + " Error " + resp + ": " + num_documento + ", Tipo DOcumento: " + tipo_documento + ", Ruc y Clase: " + ruc_proveedor + " " + clase + ", Valor: " + valor.ToString() + ", Descripción " + descripcion);
+                    lock (cdp.bloqueoLog) File.AppendAllText("c://cdp/log.txt", "\r\nHora: " + DateTime.Now.ToString() + " Error " + resp + ": " + num_documento + ", Tipo DOcumento: " + tipo_documento + ", Ruc y Clase: " + ruc_proveedor + " " + clase + ", Valor: " + valor.ToString() + ", Descripción " + descripcion);
                     return "error," + resp;
                 }
             }
@@ -176,8 +179,9 @@ namespace WcfCDP
                 email.mail_para = "sistemas@empresa.example";
                 email.mail_usuario = usuario;
                 new CDP_DeudasProvdServicio().guardarEmail(email);
-                File.AppendAllText("c://cdp/log.txt", "\r\nHora: " + DateTime.Now.ToString() + " Error Programa " + ex.Message + ": " + num_documento + ", Tipo DOcumento: " + tipo_documento + ", Ruc y Clase: " + ruc_proveedor + " " + clase + ", Valor: " + valor.ToString() + ", Descripción " + descripcion);
-                return "error," + ex.Message;
+                lock (cdp.bloqueoLog) File.AppendAllText("c://cdp/log.txt", "\r\nHora: " + DateTime.Now.ToString() + " Error Programa " + ex.Message + ": " + num_documento + ", Tipo DOcumento: " + tipo_documento + ", Ruc y Clase: " + ruc_proveedor + " " + clase + ", Valor: " + valor.ToString() + ", Descripción " + descripcion);
+                //Una deuda ya grabada se responde como grabada aunque falle lo que sigue
+                return codigoRegistro.StartsWith("Registrada ") ? "ok," + codigoRegistro.Substring("Registrada ".Length) : "error," + ex.Message;
             }
 
         }

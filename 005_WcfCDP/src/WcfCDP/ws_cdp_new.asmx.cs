@@ -37,7 +37,7 @@ namespace WcfCDP
                     throw new Exception("No se ha podido obtener información del usuario " + deudaAuspicioModel.usuario);
                 }
 
-                File.AppendAllText("c://cdp/log.txt", "\r\nHora: " + DateTime.Now.ToString() + " NUEVA TRANSACCION **********************************");
+                lock (cdp.bloqueoLog) File.AppendAllText("c://cdp/log.txt", "\r\nHora: " + DateTime.Now.ToString() + " NUEVA TRANSACCION **********************************");
                 //A) Verificando sino existe un registro duplicado
                 string existeDuplicado = servicio.ExisteDocumentoAuspicio(deudaAuspicioModel.tipo_documento, deudaAuspicioModel.num_documento);
                 if (!existeDuplicado.Equals("OK"))
@@ -51,7 +51,7 @@ namespace WcfCDP
 
                 try
                 {
-                    File.AppendAllText("c://cdp/log.txt", "\r\nHora: " + DateTime.Now.ToString() + deudaAuspicioModel.ToString());
+                    lock (cdp.bloqueoLog) File.AppendAllText("c://cdp/log.txt", "\r\nHora: " + DateTime.Now.ToString() + deudaAuspicioModel.ToString());
                 }
                 catch (Exception) { }
 
@@ -112,7 +112,7 @@ namespace WcfCDP
                 String resp = servicio.grabarDeuda(deudaProvedor);
                 if (resp.Equals("ok"))
                 {
-                    File.AppendAllText("c://cdp/log.txt", "\r\nHora: " + DateTime.Now.ToString() + " Deuda insertada " + deudaProvedor.codigo_registro + ": " + deudaAuspicioModel.num_documento + ", Tipo DOcumento: " + deudaAuspicioModel.tipo_documento + ", Ruc y Clase: " + deudaAuspicioModel.ruc_proveedor + " " + deudaAuspicioModel.clase + ", Valor: " + deudaAuspicioModel.valor.ToString() + ", Descripción " + deudaAuspicioModel.descripcion);
+                    lock (cdp.bloqueoLog) File.AppendAllText("c://cdp/log.txt", "\r\nHora: " + DateTime.Now.ToString() + " Deuda insertada " + deudaProvedor.codigo_registro + ": " + deudaAuspicioModel.num_documento + ", Tipo DOcumento: " + deudaAuspicioModel.tipo_documento + ", Ruc y Clase: " + deudaAuspicioModel.ruc_proveedor + " " + deudaAuspicioModel.clase + ", Valor: " + deudaAuspicioModel.valor.ToString() + ", Descripción " + deudaAuspicioModel.descripcion);
                     codigoRegistro = "Registrada " + deudaProvedor.codigo_registro;
                     //D) Enviando mail de confirmación....
                     VTA_CDP_DeudasProveedores deudaVta = servicio.getDeudaVTA(deudaProvedor.codigo_registro, deudaProvedor.id_proveedor, deudaProvedor.clase);
@@ -141,7 +141,7 @@ namespace WcfCDP
                     email.mail_usuario = deudaAuspicioModel.usuario;
 
                     servicio.guardarEmail(email);
-                    File.AppendAllText("c://cdp/log.txt", "\r\nHora: " + DateTime.Now.ToString() + " Respuesta: " + resp + ": " + deudaAuspicioModel.num_documento + ", Tipo DOcumento: " + deudaAuspicioModel.tipo_documento + ", Ruc y Clase: " + deudaAuspicioModel.ruc_proveedor + " " + deudaAuspicioModel.clase + ", Valor: " + deudaAuspicioModel.valor.ToString() + ", Descripción " + deudaAuspicioModel.descripcion);
+                    lock (cdp.bloqueoLog) File.AppendAllText("c://cdp/log.txt", "\r\nHora: " + DateTime.Now.ToString() + " Respuesta: " + resp + ": " + deudaAuspicioModel.num_documento + ", Tipo DOcumento: " + deudaAuspicioModel.tipo_documento + ", Ruc y Clase: " + deudaAuspicioModel.ruc_proveedor + " " + deudaAuspicioModel.clase + ", Valor: " + deudaAuspicioModel.valor.ToString() + ", Descripción " + deudaAuspicioModel.descripcion);
                     return "ok," + deudaProvedor.codigo_registro;
                 }
                 else
@@ -168,7 +168,7 @@ namespace WcfCDP
                     email.mail_para = "sistemas@empresa.example";
                     email.mail_usuario = deudaAuspicioModel.usuario;
                     servicio.guardarEmail(email);
-                    File.AppendAllText("c://cdp/log.txt", "\r\nHora: " + DateTime.Now.ToString() + " Error " + resp + ": " + deudaAuspicioModel.num_documento + ", Tipo DOcumento: " + deudaAuspicioModel.tipo_documento + ", Ruc y Clase: " + deudaAuspicioModel.ruc_proveedor + " " + deudaAuspicioModel.clase + ", Valor: " + deudaAuspicioModel.valor.ToString() + ", Descripción " + deudaAuspicioModel.descripcion);
+                    lock (cdp.bloqueoLog) File.AppendAllText("c://cdp/log.txt", "\r\nHora: " + DateTime.Now.ToString() + " Error " + resp + ": " + deudaAuspicioModel.num_documento + ", Tipo DOcumento: " + deudaAuspicioModel.tipo_documento + ", Ruc y Clase: " + deudaAuspicioModel.ruc_proveedor + " " + deudaAuspicioModel.clase + ", Valor: " + deudaAuspicioModel.valor.ToString() + ", Descripción " + deudaAuspicioModel.descripcion);
                     return "error," + resp;
                 }
             }
@@ -199,8 +199,9 @@ namespace WcfCDP
                 email.mail_usuario = deudaAuspicioModel.usuario;
                 new CDP_DeudasProvdServicio().guardarEmail(email);
                 var mensaje = ex.InnerException != null ? ex.InnerException.Message : "";
-                File.AppendAllText("c://cdp/log.txt", "\r\nHora: " + DateTime.Now.ToString() + " Error Programa " + ex.Message + "  " + mensaje + " : " + deudaAuspicioModel.num_documento + ", Tipo DOcumento: " + deudaAuspicioModel.tipo_documento + ", Ruc y Clase: " + deudaAuspicioModel.ruc_proveedor + " " + deudaAuspicioModel.clase + ", Valor: " + deudaAuspicioModel.valor.ToString() + ", Descripción " + deudaAuspicioModel.descripcion);
-                return "error," + ex.Message;
+                lock (cdp.bloqueoLog) File.AppendAllText("c://cdp/log.txt", "\r\nHora: " + DateTime.Now.ToString() + " Error Programa " + ex.Message + "  " + mensaje + " : " + deudaAuspicioModel.num_documento + ", Tipo DOcumento: " + deudaAuspicioModel.tipo_documento + ", Ruc y Clase: " + deudaAuspicioModel.ruc_proveedor + " " + deudaAuspicioModel.clase + ", Valor: " + deudaAuspicioModel.valor.ToString() + ", Descripción " + deudaAuspicioModel.descripcion);
+                //Una deuda ya grabada se responde como grabada aunque falle lo que sigue
+                return codigoRegistro.StartsWith("Registrada ") ? "ok," + codigoRegistro.Substring("Registrada ".Length) : "error," + ex.Message;
             }
         }
 
