@@ -1,8 +1,8 @@
 #!/usr/bin/env bash
-# Starts the web application 005_WcfCDP: PostgreSQL with the schema, fastcgi-mono-server4 on 127.0.0.1:9000, nginx on PORT (8080).
+# Starts the web application src/WcfCDP: PostgreSQL with the schema, fastcgi-mono-server4 on 127.0.0.1:9000, nginx on PORT (8080).
 set -euo pipefail
 root=$(cd "$(dirname "$0")/.." && pwd)
-web="$root/005_WcfCDP/src/WcfCDP"
+web="$root/src/WcfCDP"
 run="$root/.run"
 port=${PORT:-8080}
 "$root/scripts/start-db.sh"

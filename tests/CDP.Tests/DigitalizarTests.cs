@@ -113,7 +113,7 @@ namespace CDP.Tests
         [Fact]
         public void Program_Main_consulta_el_documento_441516()
         {
-            string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../004_AccesoZALNETRAAPI/src/AccesoZALNETRA_API/bin/Debug/net48/AccesoZALNETRA_API.exe"));
+            string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../src/AccesoZALNETRA_API/bin/Debug/net48/AccesoZALNETRA_API.exe"));
             var inicio = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, RedirectStandardError = true, WorkingDirectory = Path.GetDirectoryName(exe) };
             using (Process p = Process.Start(inicio))
             {

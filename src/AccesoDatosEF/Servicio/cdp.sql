@@ -1,5 +1,5 @@
 -- Esquema de CDP (Control de Deudas de Proveedores) para PostgreSQL: las tablas y vistas que usa el namespace Servicio.
--- Cada objeto lleva el nombre de su entidad (002_Entidades), en el esquema de su [Table], si no en cdp.
+-- Cada objeto lleva el nombre de su entidad (src/Entidades), en el esquema de su [Table], si no en cdp.
 CREATE SCHEMA IF NOT EXISTS cdp;
 CREATE SCHEMA IF NOT EXISTS ppr;
 CREATE SEQUENCE cdp.seq_codigo_deuda;
