@@ -87,8 +87,7 @@ namespace AccesoZALNETRA_API
             restClient.AddDefaultParameter("client_id", client_id);
             restClient.AddDefaultParameter("client_secret", client_secret);
             request.RequestFormat = DataFormat.Json;
-            IRestResponse response = restClient.Execute(request);
-            return response;
+            return restClient.Execute(request);
         }
     }
 }

@@ -45,9 +45,6 @@ namespace AccesoZALNETRA_API
                 requestInfo.Timeout = 1200000;
                 responseInfo = restClient.Execute(requestInfo);
 
-                //Obtiene las descripciones de las propiedades
-                D_156 informacion_certificado = deserial.Deserialize<D_156>(responseInfo);
-
                 //Se asignan los datos del nuevo documento a registrar
                 D_156 documento_registrar = deserial.Deserialize<D_156>(responseInfo);
                 documento_registrar.devolverPropietario = doc.devolverPropietario;
@@ -79,8 +76,7 @@ namespace AccesoZALNETRA_API
                 requestSave.AddParameter("Authorization", string.Format("Bearer " + api.token.access_token), ParameterType.HttpHeader);
                 requestSave.AddParameter("text/json", postData, ParameterType.RequestBody);
                 IRestResponse responseSave = restClient2.Execute(requestSave);
-                mensaje = deserial.Deserialize<Mensaje>(responseSave); 
-                return mensaje;
+                return deserial.Deserialize<Mensaje>(responseSave);
             }
         }
         /// <summary>
@@ -113,8 +109,7 @@ namespace AccesoZALNETRA_API
                 responseInfo = restClient.Execute(requestInfo);
 
                 //Obtiene las descripciones de las propiedades
-                D_156 informacion_certificado = deserial.Deserialize<D_156>(responseInfo);
-                return informacion_certificado;
+                return deserial.Deserialize<D_156>(responseInfo);
             }
         }
 
@@ -134,10 +129,10 @@ namespace AccesoZALNETRA_API
                         if(imagen.tipo.ToUpper().Equals("JPG"))
                         {
                             byte[] imageBytes = Convert.FromBase64String(imagen.base64);
-                            Image png = Image.GetInstance(imageBytes);
-                            png.ScaleToFit(iTextSharp.text.PageSize.A4);
+                            Image jpg = Image.GetInstance(imageBytes);
+                            jpg.ScaleToFit(iTextSharp.text.PageSize.A4);
                             doc.NewPage();
-                            doc.Add(png);
+                            doc.Add(jpg);
                         }
                     }
                     doc.Close();
@@ -145,9 +140,8 @@ namespace AccesoZALNETRA_API
                     ms.Close();
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string m = ex.Message;
                 return documento;
             }
             return documento;

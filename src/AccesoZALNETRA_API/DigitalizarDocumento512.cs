@@ -44,9 +44,6 @@ namespace AccesoZALNETRA_API
                 requestInfo.RequestFormat = DataFormat.Json;
                 responseInfo = restClient.Execute(requestInfo);
 
-                //Obtiene las descripciones de las propiedades
-                D_512 informacion_certificado = deserial.Deserialize<D_512>(responseInfo);
-
                 //Se asignan los datos del nuevo documento a registrar
                 D_512 documento_registrar = deserial.Deserialize<D_512>(responseInfo);
                 documento_registrar.devolverPropietario = doc.devolverPropietario;
@@ -80,8 +77,7 @@ namespace AccesoZALNETRA_API
                 requestSave.AddParameter("text/json", postData, ParameterType.RequestBody);
                 requestSave.Timeout = 1200000;
                 IRestResponse responseSave = restClient2.Execute(requestSave);
-                mensaje = deserial.Deserialize<Mensaje>(responseSave); 
-                return mensaje;
+                return deserial.Deserialize<Mensaje>(responseSave);
             }
         }
         /// <summary>
@@ -114,8 +110,7 @@ namespace AccesoZALNETRA_API
                 responseInfo = restClient.Execute(requestInfo);
 
                 //Obtiene las descripciones de las propiedades
-                D_512 informacion_certificado = deserial.Deserialize<D_512>(responseInfo);
-                return informacion_certificado;
+                return deserial.Deserialize<D_512>(responseInfo);
             }
         }
 
@@ -135,10 +130,10 @@ namespace AccesoZALNETRA_API
                         if(imagen.tipo.ToUpper().Equals("JPG"))
                         {
                             byte[] imageBytes = Convert.FromBase64String(imagen.base64);
-                            Image png = Image.GetInstance(imageBytes);
-                            png.ScaleToFit(iTextSharp.text.PageSize.A4);
+                            Image jpg = Image.GetInstance(imageBytes);
+                            jpg.ScaleToFit(iTextSharp.text.PageSize.A4);
                             doc.NewPage();
-                            doc.Add(png);
+                            doc.Add(jpg);
                         }
                     }
                     doc.Close();
@@ -146,9 +141,8 @@ namespace AccesoZALNETRA_API
                     ms.Close();
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string m = ex.Message;
                 return documento;
             }
             return documento;

@@ -44,9 +44,6 @@ namespace AccesoZALNETRA_API
                 requestInfo.RequestFormat = DataFormat.Json;
                 responseInfo = restClient.Execute(requestInfo);
 
-                //Obtiene las descripciones de las propiedades
-                D_67 informacion_certificado = deserial.Deserialize<D_67>(responseInfo);
-
                 //Se asignan los datos del nuevo documento a registrar
                 D_67 documento_registrar = deserial.Deserialize<D_67>(responseInfo);
                 documento_registrar.devolverPropietario = doc.devolverPropietario;
@@ -88,8 +85,7 @@ namespace AccesoZALNETRA_API
                 requestSave.Timeout = 1200000;
                 
                 IRestResponse responseSave = restClient2.Execute(requestSave);
-                mensaje = deserial.Deserialize<Mensaje>(responseSave); 
-                return mensaje;
+                return deserial.Deserialize<Mensaje>(responseSave);
             }
         }
         /// <summary>
@@ -122,8 +118,7 @@ namespace AccesoZALNETRA_API
                 responseInfo = restClient.Execute(requestInfo);
 
                 //Obtiene las descripciones de las propiedades
-                D_67 informacion_certificado = deserial.Deserialize<D_67>(responseInfo);
-                return informacion_certificado;
+                return deserial.Deserialize<D_67>(responseInfo);
             }
         }
 
@@ -143,10 +138,10 @@ namespace AccesoZALNETRA_API
                         if(imagen.tipo.ToUpper().Equals("JPG"))
                         {
                             byte[] imageBytes = Convert.FromBase64String(imagen.base64);
-                            Image png = Image.GetInstance(imageBytes);
-                            png.ScaleToFit(iTextSharp.text.PageSize.A4);
+                            Image jpg = Image.GetInstance(imageBytes);
+                            jpg.ScaleToFit(iTextSharp.text.PageSize.A4);
                             doc.NewPage();
-                            doc.Add(png);
+                            doc.Add(jpg);
                         }
                     }
                     doc.Close();
@@ -154,9 +149,8 @@ namespace AccesoZALNETRA_API
                     ms.Close();
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string m = ex.Message;
                 return documento;
             }
             return documento;

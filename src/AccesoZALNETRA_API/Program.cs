@@ -40,9 +40,6 @@ namespace AccesoZALNETRA_API
             requestInfo.RequestFormat = DataFormat.Json;
             responseInfo = restClient.Execute(requestInfo);
 
-            //Obtiene las descripciones de las propiedades
-            D_156 informacion_certificado = deserial.Deserialize<D_156>(responseInfo);
-            
             //Se asignan los datos del nuevo documento a registrar
             D_156 documento_registrar = deserial.Deserialize<D_156>(responseInfo);
             documento_registrar.devolverPropietario = doc.devolverPropietario;
@@ -85,7 +82,7 @@ namespace AccesoZALNETRA_API
         {
             //Obtiene las descripciones de las propiedades
             DigitalizarDocumento docAPI = new DigitalizarDocumento();
-            D_156 informacion_certificado = docAPI.getDocumento156("441516");
+            docAPI.getDocumento156("441516");
         }
     }
 }
