@@ -109,7 +109,6 @@ namespace WcfCDP
                     templateEmail = templateEmail.Replace("$descripcion", HttpUtility.HtmlEncode(deudaVta.dpr_nombre_deuda));
                     templateEmail = templateEmail.Replace("$valor", deudaVta.dpr_total_deuda.ToString());
 
-                    string originalUsuario = userInfoObj.email;
                     tbl_Mail email = new tbl_Mail();
                     email.mail_adjunto = "";
                     email.mail_asunto = "CDP - Ingreso de Deuda Externo";
@@ -120,7 +119,7 @@ namespace WcfCDP
                     email.mail_id = 0;
                     email.mail_imagen = "";
                     email.mail_mensaje = templateEmail;
-                    email.mail_para = originalUsuario;
+                    email.mail_para = userInfoObj.email;
                     email.mail_usuario = usuario;
 
                     servicio.guardarEmail(email);

@@ -74,7 +74,7 @@ namespace WcfCDP
                 deudaProvedor.observacion = "Código Documento: " + deudaAuspicioModel.num_documento;
                 deudaProvedor.valortotal_deuda = deudaAuspicioModel.valor;
                 deudaProvedor.fecha_deuda = DateTime.Now;
-                deudaProvedor.clase = deudaAuspicioModel.clase; ;
+                deudaProvedor.clase = deudaAuspicioModel.clase;
                 deudaProvedor.usuario_creacion = deudaAuspicioModel.usuario;
                 deudaProvedor.observacionkrd = deudaAuspicioModel.descripcion;
                 deudaProvedor.codigoApp = deudaAuspicioModel.tipo_documento;
@@ -126,7 +126,6 @@ namespace WcfCDP
                     templateEmail = templateEmail.Replace("$descripcion", HttpUtility.HtmlEncode(deudaVta.dpr_nombre_deuda));
                     templateEmail = templateEmail.Replace("$valor", deudaVta.dpr_total_deuda.ToString());
 
-                    string originalUsuario = userInfoObj.email;
                     tbl_Mail email = new tbl_Mail();
                     email.mail_adjunto = "";
                     email.mail_asunto = "CDP - Ingreso de Deuda Externo";
@@ -137,7 +136,7 @@ namespace WcfCDP
                     email.mail_id = 0;
                     email.mail_imagen = "";
                     email.mail_mensaje = templateEmail;
-                    email.mail_para = originalUsuario;
+                    email.mail_para = userInfoObj.email;
                     email.mail_usuario = deudaAuspicioModel.usuario;
 
                     servicio.guardarEmail(email);
