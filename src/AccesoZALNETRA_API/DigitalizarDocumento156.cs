@@ -64,7 +64,7 @@ namespace AccesoZALNETRA_API
                     Propiedades propiedad = documento_registrar.propiedades.Find(x => x.prd_nombre.Equals(_p.prd_nombre, StringComparison.OrdinalIgnoreCase));
                     if (propiedad == null)
                     {
-                        throw new Exception("Error en digitalización, la propiedad " + _p.prd_nombre + " no existe en la plantilla 156.");
+                        throw new Exception("Error en digitalización, la propiedad " + _p.prd_nombre + " no existe en la plantilla " + tabla + ".");
                     }
                     propiedad.datos = _p.datos;
                 }
